@@ -1,0 +1,156 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static AFTransfer.Tests.TestFiles;
+
+namespace AFTransfer.Tests
+{
+    public class MainWindowTests
+    {
+        private readonly string dir = NewDir();
+
+        private frmMain Open(bool remember = false)
+        {
+            TAppOptionClass opt = new TAppOptionClass();
+            opt.libraryXMLPath = WriteLibrary(dir);
+            opt.audioDevicePath = Directory.CreateDirectory(Path.Combine(dir, "dev")).FullName;
+            opt.flgMemoryCheckedPlaylists = remember;
+            return OpenMainWindow(dir, opt);
+        }
+
+        private static string[] Texts(ListView lv)
+        {
+            return lv.Items.Cast<ListViewItem>().Select(li => li.Text + ":" + li.ImageIndex + (li.Checked ? "+" : "")).ToArray();
+        }
+
+        [Fact]
+        public void MainWindowHasItsImageListForBothLists()
+        {
+            using (frmMain f = new frmMain())
+            {
+                ImageList images = Get<ImageList>(f, "imageList1");
+                Assert.Equal(4, images.Images.Count);
+                Assert.Same(images, Get<ListView>(f, "listViewPlaylists").SmallImageList);
+                Assert.Same(images, Get<ListView>(f, "listViewFiles").SmallImageList);
+            }
+        }
+
+        [Fact]
+        public void LoadListsVisiblePlaylistsWithSmartIcon()
+        {
+            using (frmMain f = Open())
+            {
+                Assert.Equal(new[] { "Smart:0", "Mix:1" }, Texts(Get<ListView>(f, "listViewPlaylists")));
+                Assert.Equal(Path.Combine(dir, "lib.xml"), Get<TextBox>(f, "textBoxiTunesMusicLibraryPath").Text);
+            }
+        }
+
+        [Fact]
+        public void ClickingAPlaylistListsItsTracksWithDisabledIcon()
+        {
+            using (frmMain f = Open())
+            {
+                Get<ListView>(f, "listViewPlaylists").Items[0].Selected = true;
+                Call(f, "listViewPlaylists_MouseClick", null, null);
+                Assert.Equal(new[] { "One:2", "Two:3" }, Texts(Get<ListView>(f, "listViewFiles")));
+            }
+        }
+
+        [Fact]
+        public void SelectAllAndNoneCheckEveryPlaylist()
+        {
+            using (frmMain f = Open())
+            {
+                ListView lv = Get<ListView>(f, "listViewPlaylists");
+                Call(f, "すべて選択ToolStripMenuItem_Click", Get<ToolStripMenuItem>(f, "すべて選択ToolStripMenuItem"), EventArgs.Empty);
+                Assert.Equal(new[] { "Smart:0+", "Mix:1+" }, Texts(lv));
+                Call(f, "すべて選択ToolStripMenuItem_Click", Get<ToolStripMenuItem>(f, "すべて選択解除ToolStripMenuItem"), EventArgs.Empty);
+                Assert.Equal(new[] { "Smart:0", "Mix:1" }, Texts(lv));
+            }
+        }
+
+        [Fact]
+        public void DeviceInformationShowsSizesForAFolderAndNAForAMissingOne()
+        {
+            using (frmMain f = new frmMain())
+            {
+                TAppOptionClass opt = Get<TAppOptionClass>(f, "AppOption");
+                opt.audioDevicePath = dir;
+                Call(f, "btnWalkmanRefresh_Click", null, EventArgs.Empty);
+                Assert.EndsWith(" GB", Get<Label>(f, "labelDiskTotal").Text);
+                Assert.EndsWith(" GB", Get<Label>(f, "labelDiskAvailable").Text);
+                Assert.NotEqual("N/A", Get<Label>(f, "labelVolumelabel").Text);
+
+                opt.audioDevicePath = Path.Combine(dir, "missing");
+                Call(f, "btnWalkmanRefresh_Click", null, EventArgs.Empty);
+                Assert.Equal("N/A", Get<Label>(f, "labelDiskTotal").Text);
+                Assert.Equal("N/A", Get<Label>(f, "labelVolumelabel").Text);
+            }
+        }
+
+        /// <summary>
+        /// Opens the settings dialog from the main window's button, changes one option in it and
+        /// closes it with the given button.
+        /// </summary>
+        private static void ChangeOptionAndClose(frmMain f, string button)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                frmOption o = Application.OpenForms.OfType<frmOption>().FirstOrDefault();
+                if (o == null || !o.Visible) return;
+                timer.Stop();
+                Get<CheckBox>(o, "chkBoxSyncChecked").Checked = true;
+                Get<Button>(o, button).PerformClick();
+            };
+            timer.Start();
+            Call(f, "btnOption_Click", null, EventArgs.Empty);
+            timer.Dispose();
+            WaitFor(() => Get<Button>(f, "btnMove").Enabled);
+        }
+
+        [Fact]
+        public void SettingsDialogOkAppliesAndKeepsCheckedPlaylistsCancelKeepsOldValues()
+        {
+            using (frmMain f = Open())
+            {
+                Get<ListView>(f, "listViewPlaylists").Items[1].Checked = true;
+                ChangeOptionAndClose(f, "btnCancel");
+                Assert.False(Get<TAppOptionClass>(f, "AppOption").flgSyncCheckmark);
+
+                ChangeOptionAndClose(f, "btnOK");
+                Assert.True(Get<TAppOptionClass>(f, "AppOption").flgSyncCheckmark);
+                Assert.Equal(new[] { "Smart:0", "Mix:1+" }, Texts(Get<ListView>(f, "listViewPlaylists")));
+            }
+        }
+
+        [Fact]
+        public void ClosingSavesCheckedPlaylistsAndTheNextStartRestoresThem()
+        {
+            frmMain f = Open(remember: true);
+            Get<ListView>(f, "listViewPlaylists").Items[1].Checked = true;
+            f.Close();
+            Assert.Contains("<Checked_Playlist>Mix</Checked_Playlist>", File.ReadAllText(Path.Combine(dir, "app_setting.xml")));
+
+            using (frmMain g = new frmMain())
+            {
+                Set(g, "OptionFileName", Path.Combine(dir, "app_setting.xml"));
+                g.Show();
+                WaitFor(() => Get<Button>(g, "btnMove").Enabled);
+                Assert.Equal(new[] { "Smart:0", "Mix:1+" }, Texts(Get<ListView>(g, "listViewPlaylists")));
+            }
+        }
+
+        [Fact]
+        public void HelpFileIsBesideTheBuiltProgram()
+        {
+            // tests/bin/<configuration>/net48 -> src/bin/<configuration>/net48
+            DirectoryInfo output = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            string program = Path.Combine(output.Parent.Parent.Parent.Parent.FullName, "src", "bin", output.Parent.Name, output.Name);
+            Assert.True(File.Exists(Path.Combine(program, "AFTransfer.exe")));
+            Assert.True(File.Exists(Path.Combine(program, "readme.txt")));
+        }
+    }
+}
