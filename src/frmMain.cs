@@ -357,15 +357,15 @@ namespace AFTransfer
             }
 
             string driveRoot = System.IO.Path.GetPathRoot(AppOption.audioDevicePath);
-            // The root "E:\" is cut to "E:" because the volume's LogicalDrive is compared in that
-            // two-character form.
-            string driveLetter = driveRoot.Substring(0, 2);
 
             DriveInfo info = new DriveInfo(driveRoot);
             // Ejection is attempted only for removable drives. Other drive types show the warning
             // instead.
             if (info.DriveType == DriveType.Removable)
             {
+                // The root "E:\" is cut to "E:" because the volume's LogicalDrive is compared in that
+                // two-character form. It is cut only here: under Mono a fixed drive's root is just "/".
+                string driveLetter = driveRoot.Substring(0, 2);
                 if (usbEject(driveLetter) == true)
                 {
                     MessageBox.Show("デバイスの接続を解除しました。\r\nPCから安全に取り外すことが出来ます。", "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1076,7 +1076,7 @@ namespace AFTransfer
 
         private void WalkmanCapability_Click(object sender, EventArgs e)
         {
-            frmCapability fs = new frmCapability(Path.GetPathRoot(textBoxWalkmanPath.Text) + @"\default-capability.xml");
+            frmCapability fs = new frmCapability(Path.Combine(Path.GetPathRoot(textBoxWalkmanPath.Text), "default-capability.xml"));
             fs.ShowDialog();
             fs.Dispose();
         }

@@ -96,18 +96,14 @@ namespace AFTransfer.Tests
         /// </summary>
         private static void ChangeOptionAndClose(frmMain f, string button)
         {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            using (WhenDialogOpens(o =>
             {
-                frmOption o = Application.OpenForms.OfType<frmOption>().FirstOrDefault();
-                if (o == null || !o.Visible) return;
-                timer.Stop();
                 Get<CheckBox>(o, "chkBoxSyncChecked").Checked = true;
                 Get<Button>(o, button).PerformClick();
-            };
-            timer.Start();
-            Call(f, "btnOption_Click", null, EventArgs.Empty);
-            timer.Dispose();
+            }))
+            {
+                Call(f, "btnOption_Click", null, EventArgs.Empty);
+            }
             WaitFor(() => Get<Button>(f, "btnMove").Enabled);
         }
 
@@ -140,6 +136,21 @@ namespace AFTransfer.Tests
                 g.Show();
                 WaitFor(() => Get<Button>(g, "btnMove").Enabled);
                 Assert.Equal(new[] { "Smart:0", "Mix:1+" }, Texts(Get<ListView>(g, "listViewPlaylists")));
+            }
+        }
+
+        [Fact]
+        public void DisconnectWarnsWhenTheDeviceIsNotRemovable()
+        {
+            using (frmMain f = new frmMain())
+            {
+                Get<TAppOptionClass>(f, "AppOption").audioDevicePath = dir;
+                string shown = null;
+                using (WhenDialogOpens(box => { shown = box.Text; box.Close(); }))
+                {
+                    Call(f, "btnDisconnect_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal("AFTransfer", shown);
             }
         }
 

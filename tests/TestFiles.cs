@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -108,6 +109,24 @@ namespace AFTransfer.Tests
                 Thread.Sleep(10);
             }
             Assert.True(done(), "timed out");
+        }
+
+        /// <summary>
+        /// Once a modal dialog or message box opens, hands it to answer, from a timer on this
+        /// thread, whose messages the dialog's own loop pumps.
+        /// </summary>
+        public static System.Windows.Forms.Timer WhenDialogOpens(Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Modal && o.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                answer(dialog);
+            };
+            timer.Start();
+            return timer;
         }
 
         public static T Get<T>(object o, string name)
