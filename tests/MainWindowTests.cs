@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static AFTransfer.Tests.TestFiles;
@@ -35,6 +37,30 @@ namespace AFTransfer.Tests
                 Assert.Same(images, Get<ListView>(f, "listViewPlaylists").SmallImageList);
                 Assert.Same(images, Get<ListView>(f, "listViewFiles").SmallImageList);
             }
+        }
+
+        [Fact]
+        public void ASecondStartIsRefusedWhileTheFirstHoldsTheMutex()
+        {
+            string[] open = null;
+            // The second start runs on a thread of its own, so that a broken check, which would
+            // run the main window's message loop, fails the test instead of stopping it.
+            Thread second = new Thread(() =>
+            {
+                using (WhenDialogOpens(box => { open = Application.OpenForms.Cast<Form>().Select(o => o.Text).ToArray(); box.Close(); }))
+                {
+                    typeof(frmMain).Assembly.GetType("AFTransfer.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                }
+            });
+            second.IsBackground = true;
+            using (Mutex first = new Mutex(false, "AFTransfer ver.2.1.0"))
+            {
+                first.WaitOne();
+                second.Start();
+                Assert.True(second.Join(20000));
+                first.ReleaseMutex();
+            }
+            Assert.Equal(new[] { "AFTransfer" }, open);
         }
 
         [Fact]
