@@ -13,15 +13,6 @@ namespace AFTransfer.Tests
     {
         private readonly string dir = NewDir();
 
-        private frmMain Open(bool remember = false)
-        {
-            TAppOptionClass opt = new TAppOptionClass();
-            opt.libraryXMLPath = WriteLibrary(dir);
-            opt.audioDevicePath = Directory.CreateDirectory(Path.Combine(dir, "dev")).FullName;
-            opt.flgMemoryCheckedPlaylists = remember;
-            return OpenMainWindow(dir, opt);
-        }
-
         private static string[] Texts(ListView lv)
         {
             return lv.Items.Cast<ListViewItem>().Select(li => li.Text + ":" + li.ImageIndex + (li.Checked ? "+" : "")).ToArray();
@@ -66,7 +57,7 @@ namespace AFTransfer.Tests
         [Fact]
         public void LoadListsVisiblePlaylistsWithSmartIcon()
         {
-            using (frmMain f = Open())
+            using (frmMain f = OpenMainWindow(dir))
             {
                 Assert.Equal(new[] { "Smart:0", "Mix:1" }, Texts(Get<ListView>(f, "listViewPlaylists")));
                 Assert.Equal(Path.Combine(dir, "lib.xml"), Get<TextBox>(f, "textBoxiTunesMusicLibraryPath").Text);
@@ -76,7 +67,7 @@ namespace AFTransfer.Tests
         [Fact]
         public void ClickingAPlaylistListsItsTracksWithDisabledIcon()
         {
-            using (frmMain f = Open())
+            using (frmMain f = OpenMainWindow(dir))
             {
                 Get<ListView>(f, "listViewPlaylists").Items[0].Selected = true;
                 Call(f, "listViewPlaylists_MouseClick", null, null);
@@ -87,7 +78,7 @@ namespace AFTransfer.Tests
         [Fact]
         public void SelectAllAndNoneCheckEveryPlaylist()
         {
-            using (frmMain f = Open())
+            using (frmMain f = OpenMainWindow(dir))
             {
                 ListView lv = Get<ListView>(f, "listViewPlaylists");
                 Call(f, "すべて選択ToolStripMenuItem_Click", Get<ToolStripMenuItem>(f, "すべて選択ToolStripMenuItem"), EventArgs.Empty);
@@ -136,7 +127,7 @@ namespace AFTransfer.Tests
         [Fact]
         public void SettingsDialogOkAppliesAndKeepsCheckedPlaylistsCancelKeepsOldValues()
         {
-            using (frmMain f = Open())
+            using (frmMain f = OpenMainWindow(dir))
             {
                 Get<ListView>(f, "listViewPlaylists").Items[1].Checked = true;
                 ChangeOptionAndClose(f, "btnCancel");
@@ -151,16 +142,13 @@ namespace AFTransfer.Tests
         [Fact]
         public void ClosingSavesCheckedPlaylistsAndTheNextStartRestoresThem()
         {
-            frmMain f = Open(remember: true);
+            frmMain f = OpenMainWindow(dir, remember: true);
             Get<ListView>(f, "listViewPlaylists").Items[1].Checked = true;
             f.Close();
             Assert.Contains("<Checked_Playlist>Mix</Checked_Playlist>", File.ReadAllText(Path.Combine(dir, "app_setting.xml")));
 
-            using (frmMain g = new frmMain())
+            using (frmMain g = StartMainWindow(dir))
             {
-                Set(g, "OptionFileName", Path.Combine(dir, "app_setting.xml"));
-                g.Show();
-                WaitFor(() => Get<Button>(g, "btnMove").Enabled);
                 Assert.Equal(new[] { "Smart:0", "Mix:1+" }, Texts(Get<ListView>(g, "listViewPlaylists")));
             }
         }

@@ -84,17 +84,29 @@ namespace AFTransfer.Tests
         }
 
         /// <summary>
-        /// Opens the main window as Program.Main does, with the settings file saved from opt, and
-        /// pumps messages until its load has finished. The UI thread's synchronization context is
-        /// installed first, as Application.Run does, so that the load's continuation can run.
+        /// Saves dir/app_setting.xml naming the library that WriteLibrary writes and the device
+        /// folder dir/dev, then opens the main window with it.
         /// </summary>
-        public static frmMain OpenMainWindow(string dir, TAppOptionClass opt)
+        public static frmMain OpenMainWindow(string dir, bool remember = false)
         {
-            string settings = Path.Combine(dir, "app_setting.xml");
-            opt.Write(settings);
+            TAppOptionClass opt = new TAppOptionClass();
+            opt.libraryXMLPath = WriteLibrary(dir);
+            opt.audioDevicePath = Directory.CreateDirectory(Path.Combine(dir, "dev")).FullName;
+            opt.flgMemoryCheckedPlaylists = remember;
+            opt.Write(Path.Combine(dir, "app_setting.xml"));
+            return StartMainWindow(dir);
+        }
+
+        /// <summary>
+        /// Opens the main window as Program.Main does, with the settings file dir/app_setting.xml,
+        /// and pumps messages until its load has finished. The UI thread's synchronization context
+        /// is installed first, as Application.Run does, so that the load's continuation can run.
+        /// </summary>
+        public static frmMain StartMainWindow(string dir)
+        {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             frmMain f = new frmMain();
-            Set(f, "OptionFileName", settings);
+            Set(f, "OptionFileName", Path.Combine(dir, "app_setting.xml"));
             f.Show();
             WaitFor(() => Get<Button>(f, "btnMove").Enabled);
             return f;

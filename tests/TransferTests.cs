@@ -16,15 +16,7 @@ namespace AFTransfer.Tests
 
         public TransferTests()
         {
-            dev = Directory.CreateDirectory(Path.Combine(dir, "dev")).FullName;
-        }
-
-        private frmMain Open()
-        {
-            TAppOptionClass opt = new TAppOptionClass();
-            opt.libraryXMLPath = WriteLibrary(dir);
-            opt.audioDevicePath = dev;
-            return OpenMainWindow(dir, opt);
+            dev = Path.Combine(dir, "dev");
         }
 
         /// <summary>
@@ -43,7 +35,7 @@ namespace AFTransfer.Tests
         [Fact]
         public void CopyListLeavesOutDeviceFilesThatAreNotOlderThanTheirSource()
         {
-            using (frmMain f = Open())
+            using (frmMain f = OpenMainWindow(dir))
             {
                 List<xTrack> tracks = Get<MusicLibraryXMLClass>(f, "MusicLibrary").Playlists[0].Tracks;
                 MusicFilePathClass one = Entry(f, tracks[0]), two = Entry(f, tracks[1]);
@@ -66,7 +58,7 @@ namespace AFTransfer.Tests
         [Fact]
         public void UncheckedAndProtectedTracksAreLeftOutByOption()
         {
-            using (frmMain f = Open())
+            using (frmMain f = OpenMainWindow(dir))
             {
                 Set(f, "deviceAllFileList", new List<FilePathClass>());
                 foreach (ListViewItem li in Get<ListView>(f, "listViewPlaylists").Items)
@@ -86,7 +78,7 @@ namespace AFTransfer.Tests
         [Fact]
         public void DeleteListHoldsDeviceFilesNoTrackMapsToOnlyWithTheOption()
         {
-            using (frmMain f = Open())
+            using (frmMain f = OpenMainWindow(dir))
             {
                 MusicFilePathClass one = Entry(f, Get<MusicLibraryXMLClass>(f, "MusicLibrary").Playlists[0].Tracks[0]);
                 FilePathClass stale = new FilePathClass(dev + @"\Old\Gone\old.mp3", 10);
