@@ -290,8 +290,8 @@ namespace AFTransfer
 
         private string locationToOriginalPath(string location)
         {
-            // UrlDecode also turns '+' into a space.
-            string s = System.Web.HttpUtility.UrlDecode(location).Replace('/', '\\');
+            // UnescapeDataString keeps a '+' as it is: in a file URL it is part of the name.
+            string s = Uri.UnescapeDataString(location).Replace('/', '\\');
             return s;
         }
 

@@ -29,7 +29,7 @@ namespace AFTransfer.Tests
             Assert.Equal(new object[] { "Artist2", "Various", true, false }, new object[] { two.Artist, two.AlbumArtist, two.Disabled, two.Protected });
             Assert.Equal(new object[] { "不明なアーティスト", "不明なアーティスト", "不明なアルバム", true },
                          new object[] { three.Artist, three.AlbumArtist, three.Album, three.Protected });
-            Assert.Equal(Decoded(dir, "three song.mp3"), three.Location);
+            Assert.Equal(Decoded(dir, "three song+1.mp3"), three.Location);
         }
 
         [Fact]

@@ -42,13 +42,13 @@ namespace AFTransfer.Tests
         /// <summary>
         /// Writes dir/lib.xml: a master playlist, a Music playlist, a smart playlist "Smart" (tracks
         /// 1 and 2), an empty playlist and "Mix" (tracks 2 and 3). Track 2 is disabled and has an
-        /// album artist; track 3 is protected, has no artist or album and a percent-encoded location.
-        /// The source files are written under dir/lib.
+        /// album artist; track 3 is protected, has no artist or album and a percent-encoded location
+        /// with a plus sign. The source files are written under dir/lib.
         /// </summary>
         public static string WriteLibrary(string dir)
         {
             Directory.CreateDirectory(Path.Combine(dir, "lib"));
-            foreach (string f in new[] { "one.mp3", "two.mp3", "three song.mp3" })
+            foreach (string f in new[] { "one.mp3", "two.mp3", "three song+1.mp3" })
                 File.WriteAllText(Path.Combine(dir, "lib", f), f);
             string xml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
 <!DOCTYPE plist PUBLIC ""-//Apple Computer//DTD PLIST 1.0//EN"" ""http://www.apple.com/DTDs/PropertyList-1.0.dtd"">
@@ -64,7 +64,7 @@ namespace AFTransfer.Tests
   <key>Location</key><string>" + Url(dir, "two.mp3") + @"</string></dict>
  <key>3</key><dict><key>Track ID</key><integer>3</integer><key>Name</key><string>Three</string>
   <key>Protected</key><true/><key>Size</key><integer>" + MiB + @"</integer>
-  <key>Location</key><string>" + Url(dir, "three%20song.mp3") + @"</string></dict>
+  <key>Location</key><string>" + Url(dir, "three%20song+1.mp3") + @"</string></dict>
 </dict>
 <key>Playlists</key><array>
  <dict><key>Name</key><string>Library</string><key>Master</key><true/><key>Playlist ID</key><integer>10</integer>
