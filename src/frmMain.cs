@@ -803,7 +803,8 @@ namespace AFTransfer
             //参照型ではなく、値型のディープコピーの違いに注意
             //参照渡し→オリジナルのリストを改変：var toCopylist = musicFileList;
             //値渡し→オリジナルのリストは改変しない：var toCopylist = new List<MusicFilePathClass>(musicFileList);
-            List<MusicFilePathClass> toCopylist = new List<MusicFilePathClass>(musicFileList);
+            // A track in several checked playlists is copied once.
+            List<MusicFilePathClass> toCopylist = musicFileList.GroupBy(mf => mf.DstPath).Select(g => g.First()).ToList();
 
             //conpare
             List<string> dstFullpathList = new List<string>();

@@ -66,8 +66,8 @@ namespace AFTransfer.Tests
                 TAppOptionClass opt = Get<TAppOptionClass>(f, "AppOption");
                 DriveInfo drive = new DriveInfo(Path.GetPathRoot(dev));
 
-                // Smart holds One (3 MiB) and Two (2 MiB, unchecked); Mix holds Two and Three (1 MiB, protected).
-                Assert.Equal(8L * MiB, ((Dictionary<string, long>)Call(f, "getDiskSizeInformation", drive))["copy_size"]);
+                // Smart holds One (3 MiB) and Two (2 MiB, unchecked); Mix holds Two, counted once, and Three (1 MiB, protected).
+                Assert.Equal(6L * MiB, ((Dictionary<string, long>)Call(f, "getDiskSizeInformation", drive))["copy_size"]);
                 opt.flgSyncCheckmark = true;
                 Assert.Equal(4L * MiB, ((Dictionary<string, long>)Call(f, "getDiskSizeInformation", drive))["copy_size"]);
                 opt.flgProtectedAudio = true;
