@@ -528,8 +528,8 @@ namespace AFTransfer
                             g.FillRectangle(Brushes.WhiteSmoke, tip_usage);
                             g.DrawRectangle(Pens.Black, tip_usage);
 
-                            //容量バー描写
-                            if (total_size > used_size + copy_size - delete_size)
+                            //容量バー描写 (used_size already has the files to delete taken off)
+                            if (total_size > used_size + copy_size)
                             {
                                 System.Drawing.Rectangle rc_used = new System.Drawing.Rectangle(
                                     point.X + (int)size.Width, point.Y, (int)(dsk_rec.Width * used_size / total_size), (int)size.Height);

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -104,6 +106,26 @@ namespace AFTransfer.Tests
                 Call(f, "btnWalkmanRefresh_Click", null, EventArgs.Empty);
                 Assert.Equal("N/A", Get<Label>(f, "labelDiskTotal").Text);
                 Assert.Equal("N/A", Get<Label>(f, "labelVolumelabel").Text);
+            }
+        }
+
+        [Fact]
+        public void GraphIsRedWhenTheCopyOutgrowsTheSpaceLeftAfterTheDelete()
+        {
+            using (frmMain f = OpenMainWindow(dir))
+            {
+                Get<TAppOptionClass>(f, "AppOption").flgDeleteOldFile = true;
+                long delete = 8L << 30, free = new DriveInfo(Path.GetPathRoot(dir)).AvailableFreeSpace;
+                Set(f, "deviceAllFileList", new List<FilePathClass> { new FilePathClass(Path.Combine(dir, "dev") + @"\old.mp3", delete) });
+                // The copy outgrows the space free after the delete by half the delete: taking the delete off
+                // twice would leave room for it.
+                List<xTrack> tracks = Get<MusicLibraryXMLClass>(f, "MusicLibrary").Playlists[1].Tracks;
+                for (long copy = 0; copy < free + delete * 3 / 2; copy += int.MaxValue)
+                    tracks.Add(new xTrack { Size = int.MaxValue, AlbumArtist = "A", Album = "B", Location = "big" + copy + ".mp3" });
+                Get<ListView>(f, "listViewPlaylists").Items[1].Checked = true;
+
+                Bitmap graph = (Bitmap)Get<PictureBox>(f, "pictureBoxGraph").Image;
+                Assert.Equal(Color.Red.ToArgb(), graph.GetPixel(graph.Width / 2, 22).ToArgb());
             }
         }
 
