@@ -174,7 +174,8 @@ namespace AFTransfer
         private void MainFormInitiallize()
         {
             // The library status is shown before the list rebuild, and the device search runs
-            // before GetDeviceInformation, which reads the text box that the search fills in.
+            // before GetDeviceInformation, which is given the full device path from the settings,
+            // not the text box, whose text is shortened past 40 characters.
             SearchiTunesMusicLibrary();
             RefreshListViewItems();
             // Checks from settings are restored here only when remembering is enabled. The callers
@@ -194,7 +195,7 @@ namespace AFTransfer
                 }
             }
             SearchDigitalAudioDevice();
-            GetDeviceInformation(textBoxWalkmanPath.Text);
+            GetDeviceInformation(AppOption.audioDevicePath);
         }
 
         private string strToShortstring(string str)
@@ -591,7 +592,7 @@ namespace AFTransfer
             picBoxAudioDevice.Image = Properties.Resources.icon_loading;
 
             SearchDigitalAudioDevice();
-            GetDeviceInformation(textBoxWalkmanPath.Text);
+            GetDeviceInformation(AppOption.audioDevicePath);
         }
 
         private void btnMove_Click(object sender, EventArgs e)
@@ -601,7 +602,7 @@ namespace AFTransfer
             // The device state and the size labels are refreshed first because the "N/A" check
             // below reads the label that GetDeviceInformation sets.
             SearchDigitalAudioDevice();
-            GetDeviceInformation(textBoxWalkmanPath.Text);
+            GetDeviceInformation(AppOption.audioDevicePath);
 
             //転送先Playlsirのエラー・存在チェック
             if (listViewPlaylists.CheckedItems.Count <= 0)
@@ -692,14 +693,17 @@ namespace AFTransfer
                     // Only the trailing line break is trimmed. A playlist with no valid tracks
                     // still gets an entry holding an empty string.
                     m3u_str = m3u_str.TrimEnd(new char[] { '\r', '\n' });
-                    // Dictionary.Add throws ArgumentException when two checked playlists share a
-                    // name.
-                    m3uDictionary.Add(MusicLibrary.Playlists[index_playlist].Name, m3u_str);
+                    // Checked playlists that share a name share one .m3u, which lists the tracks
+                    // of each in turn.
+                    if (m3uDictionary.ContainsKey(MusicLibrary.Playlists[index_playlist].Name))
+                        m3uDictionary[MusicLibrary.Playlists[index_playlist].Name] += "\r\n" + m3u_str;
+                    else
+                        m3uDictionary.Add(MusicLibrary.Playlists[index_playlist].Name, m3u_str);
                 }
             }
             List<MusicFilePathClass> copy_file_list = getCopyFilelist(musicFileList);
             List<FilePathClass> del_file_list = getDeleteFilelist(musicFileList);
-            string basePath = textBoxWalkmanPath.Text;
+            string basePath = AppOption.audioDevicePath;
 
             using (frmProgress fs = new frmProgress(copy_file_list, basePath, del_file_list, m3uDictionary))
             {
@@ -708,7 +712,7 @@ namespace AFTransfer
             // The device is rescanned after the transfer so that later comparisons and the graph
             // reflect what was copied and deleted.
             getDeviceAllFileList(AppOption.audioDevicePath);
-            GetDeviceInformation(textBoxWalkmanPath.Text);
+            GetDeviceInformation(AppOption.audioDevicePath);
             //メインフォーム操作許可
             MainFormBtnEnable(true);
         }
@@ -1106,7 +1110,7 @@ namespace AFTransfer
             //グラフの更新
             if (labelVolumelabel.Text == "N/A")
                 return;
-            GetDeviceInformation(textBoxWalkmanPath.Text);
+            GetDeviceInformation(AppOption.audioDevicePath);
         }
     }
 }

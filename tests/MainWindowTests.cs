@@ -96,7 +96,8 @@ namespace AFTransfer.Tests
             using (frmMain f = new frmMain())
             {
                 TAppOptionClass opt = Get<TAppOptionClass>(f, "AppOption");
-                opt.audioDevicePath = dir;
+                // The text box shortens a path past 40 characters; the information is for the whole path.
+                opt.audioDevicePath = Directory.CreateDirectory(Path.Combine(dir, "a device folder whose path is over forty characters")).FullName;
                 Call(f, "btnWalkmanRefresh_Click", null, EventArgs.Empty);
                 Assert.EndsWith(" GB", Get<Label>(f, "labelDiskTotal").Text);
                 Assert.EndsWith(" GB", Get<Label>(f, "labelDiskAvailable").Text);

@@ -92,6 +92,33 @@ namespace AFTransfer.Tests
         }
 
         [Fact]
+        public void TransferToALongPathWritesOneListForPlaylistsOfOneName()
+        {
+            using (frmMain f = OpenMainWindow(dir))
+            {
+                string device = Directory.CreateDirectory(Path.Combine(dir, "a device folder whose path is over forty characters")).FullName;
+                TAppOptionClass opt = Get<TAppOptionClass>(f, "AppOption");
+                opt.audioDevicePath = device;
+                opt.flgMakePlaylist = true;
+                Get<MusicLibraryXMLClass>(f, "MusicLibrary").Playlists[0].Name = "Mix";
+                foreach (ListViewItem li in Get<ListView>(f, "listViewPlaylists").Items)
+                    li.Checked = true;
+                // Yes to the confirmation, then OK once the progress window has finished.
+                using (WhenDialogOpens(box =>
+                {
+                    WhenDialogOpens(p => { WaitFor(() => Get<Button>(p, "btnStop").Text == "OK"); p.Close(); });
+                    box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick();
+                }))
+                {
+                    Call(f, "btnMove_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal("three song+1.mp3", File.ReadAllText(Path.Combine(device, "不明なアーティスト", "不明なアルバム", "three song+1.mp3")));
+                Assert.Equal("#EXTM3U\n#EXTINF:,\nArtist1/Album1/one.mp3\n#EXTINF:,\nVarious/Album2/two.mp3\n#EXTINF:,\nVarious/Album2/two.mp3" +
+                             "\n#EXTINF:,\n不明なアーティスト/不明なアルバム/three song+1.mp3", File.ReadAllText(Path.Combine(device, "Mix.m3u")));
+            }
+        }
+
+        [Fact]
         public void ProgressDeletesCopiesAndWritesThePlaylist()
         {
             WriteLibrary(dir);
