@@ -78,6 +78,8 @@ namespace AFTransfer
                 })
                 .ContinueWith(t =>
                 {
+                    if (t.IsFaulted)
+                        MessageBox.Show("処理中に問題が発生しました。\r\n" + t.Exception.InnerException.Message, "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     //iTunes MusicLibraryのパス探索とリストビューの作成
                     MainFormInitiallize();
                     //メインフォーム操作許可
@@ -149,6 +151,8 @@ namespace AFTransfer
                     })
                     .ContinueWith(t =>
                     {
+                        if (t.IsFaulted)
+                            MessageBox.Show("処理中に問題が発生しました。\r\n" + t.Exception.InnerException.Message, "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         //iTunes MusicLibraryのパス探索
                         MainFormInitiallize();
                         //plaistリストチェック状態復帰
@@ -475,6 +479,8 @@ namespace AFTransfer
                     double copy_size = sizeInformation["copy_size"] / 1024.0 / 1024.0 / 1024.0;                    
 
                     //使用容量棒グラフを描写する
+                    if (BufBMP != null)
+                        BufBMP.Dispose();
                     BufBMP = new Bitmap(width_pictureBox, height_pictureBox);
                     pictureBoxGraph.Image = BufBMP;
                     using (Graphics g = Graphics.FromImage(pictureBoxGraph.Image))
@@ -565,6 +571,8 @@ namespace AFTransfer
                 labelDiskUsed.Text = "N/A";
                 labelDiskAvailable.Text = "N/A";
 
+                if (BufBMP != null)
+                    BufBMP.Dispose();
                 BufBMP = new Bitmap(width_pictureBox, height_pictureBox);
                 pictureBoxGraph.Image = BufBMP;
                 using (Graphics g = Graphics.FromImage(pictureBoxGraph.Image))
@@ -1011,6 +1019,8 @@ namespace AFTransfer
 
         private void DrawInformationAndCopyRight(string msg)
         {
+            if (BufBMP != null)
+                BufBMP.Dispose();
             BufBMP = new Bitmap(pictureBoxGraph.Width, pictureBoxGraph.Height);
             pictureBoxGraph.Image = BufBMP;
             using (Graphics g = Graphics.FromImage(pictureBoxGraph.Image))
