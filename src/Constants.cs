@@ -53,10 +53,6 @@ namespace AFTransfer
         // 音楽楽曲ツール
         //ここだけ変更すればよい
         public const string SOFT_NAME = "AFTransfer";
-        /// <summary>
-        /// The mutex name in Program repeats this version as a separate literal, so changing one
-        /// does not change the other.
-        /// </summary>
         public const string SOFT_VERSION = "2.1.0";
         public const string SOFT_CODE = "105";
         public const string SOFT_COPYRIGHT = "(C)garvovex, 2024";

@@ -14,7 +14,7 @@ namespace AFTransfer
         {
             // The name includes the version, so only instances of the same version block each
             // other. Without a "Global\" prefix the check applies per session.
-            String MutexName = "AFTransfer ver.2.1.0";        //Mutex名
+            String MutexName = Constants.SOFT_NAME + " ver." + Constants.SOFT_VERSION;        //Mutex名
             Mutex mutex = new Mutex(false, MutexName);
             bool hasHandle = false;                             //入口Mutex検査
             try

@@ -85,7 +85,7 @@ namespace AFTransfer
 			this.audioDevicePath = "";
 			// Default label used when no settings file has been read; when the volume-label check
 			// is on, the player is matched against this text.
-			this.audioDeviceVolumeLabel = "WALKMAN";
+			this.audioDeviceVolumeLabel = Constants.DEVICE_VOLUMELABEL;
 			this.flgSyncCheckmark = false;
 			this.flgProtectedAudio = false;
 			this.flgMakePlaylist = false;
@@ -147,8 +147,8 @@ namespace AFTransfer
 				
 				writer.WriteStartElement("アプリケーション設定");
 				writer.WriteStartElement("ソフト情報");
-				writer.WriteElementString("ソフト名", "AFTransfer");
-				writer.WriteElementString("バージョン", "2.1.0");
+				writer.WriteElementString("ソフト名", Constants.SOFT_NAME);
+				writer.WriteElementString("バージョン", Constants.SOFT_VERSION);
 				writer.WriteEndElement();
 				writer.WriteStartElement("オプション");
 				writer.WriteElementString("iTunes_Music_Library_Path", this.libraryXMLPath);

@@ -31,7 +31,7 @@ namespace AFTransfer
             if (!flgRead)
             {
                 MessageBox.Show("デバイスの詳細情報を読み込めませんでした。",
-                                "AFTransfer",
+                                Constants.SOFT_NAME,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning);
                 return;

@@ -25,7 +25,7 @@ namespace AFTransfer
 
             AppOption = new TAppOptionClass();
 
-            this.Text = "AFTransfer ver.2.1.0";
+            this.Text = Constants.SOFT_NAME + " ver." + Constants.SOFT_VERSION;
 
             //リストビューのカラム幅調整
             int widthVerticalScrollBar = new VScrollBar().Width;
@@ -47,7 +47,7 @@ namespace AFTransfer
             }
             else
             {
-                MessageBox.Show("初回起動時に設定ファイルを作成します。\r\n設定画面から初期設定を行ってください。", "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("初回起動時に設定ファイルを作成します。\r\n設定画面から初期設定を行ってください。", Constants.SOFT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             //情報初期化
@@ -79,7 +79,7 @@ namespace AFTransfer
                 .ContinueWith(t =>
                 {
                     if (t.IsFaulted)
-                        MessageBox.Show("処理中に問題が発生しました。\r\n" + t.Exception.InnerException.Message, "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show("処理中に問題が発生しました。\r\n" + t.Exception.InnerException.Message, Constants.SOFT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     //iTunes MusicLibraryのパス探索とリストビューの作成
                     MainFormInitiallize();
                     //メインフォーム操作許可
@@ -152,7 +152,7 @@ namespace AFTransfer
                     .ContinueWith(t =>
                     {
                         if (t.IsFaulted)
-                            MessageBox.Show("処理中に問題が発生しました。\r\n" + t.Exception.InnerException.Message, "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show("処理中に問題が発生しました。\r\n" + t.Exception.InnerException.Message, Constants.SOFT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         //iTunes MusicLibraryのパス探索
                         MainFormInitiallize();
                         //plaistリストチェック状態復帰
@@ -357,7 +357,7 @@ namespace AFTransfer
             //PCから安全に取り外す処理
             if (AppOption.audioDevicePath == "")
             {
-                MessageBox.Show("デバイスの接続を解除できません。\r\n取り外し可能なデバイスが見つかりませんでした。", "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("デバイスの接続を解除できません。\r\n取り外し可能なデバイスが見つかりませんでした。", Constants.SOFT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -373,14 +373,14 @@ namespace AFTransfer
                 string driveLetter = driveRoot.Substring(0, 2);
                 if (usbEject(driveLetter) == true)
                 {
-                    MessageBox.Show("デバイスの接続を解除しました。\r\nPCから安全に取り外すことが出来ます。", "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("デバイスの接続を解除しました。\r\nPCから安全に取り外すことが出来ます。", Constants.SOFT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     //デバイス情報更新
                     MainFormInitiallize();
                 }
             }
             else
             {
-                MessageBox.Show("デバイスの接続を解除できません。\r\n取り外し可能なデバイスが見つかりませんでした。", "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("デバイスの接続を解除できません。\r\n取り外し可能なデバイスが見つかりませんでした。", Constants.SOFT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -413,7 +413,7 @@ namespace AFTransfer
                             // The prompt shows the label text currently on screen, which may be
                             // the "WALKMAN" or "リムーバブルメディア" wording rather than the real volume
                             // label.
-                            switch (MessageBox.Show(string.Format("{0}({1}) の接続を解除しますか？", labelVolumelabel.Text, driveletter), "AFTransfer", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
+                            switch (MessageBox.Show(string.Format("{0}({1}) の接続を解除しますか？", labelVolumelabel.Text, driveletter), Constants.SOFT_NAME, MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                             {
                                 case DialogResult.Yes:
                                     device.Eject(false);
@@ -615,7 +615,7 @@ namespace AFTransfer
             //転送先Playlsirのエラー・存在チェック
             if (listViewPlaylists.CheckedItems.Count <= 0)
             {
-                MessageBox.Show("転送するプレイリストを選択して下さい。", "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("転送するプレイリストを選択して下さい。", Constants.SOFT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 //メインフォーム操作許可
                 MainFormBtnEnable(true);
                 return;
@@ -624,7 +624,7 @@ namespace AFTransfer
             //転送先フォルダのエラー・存在チェック
             if (!Directory.Exists(AppOption.audioDevicePath))
             {
-                MessageBox.Show("無効な転送先です。", "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("無効な転送先です。", Constants.SOFT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 //メインフォーム操作許可
                 MainFormBtnEnable(true);
                 return;
@@ -633,14 +633,14 @@ namespace AFTransfer
             //転送先デバイスが接続されているかチェック
             if (labelDiskTotal.Text == "N/A")
             {
-                MessageBox.Show("転送先のデバイスが接続されていません。", "AFTransfer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("転送先のデバイスが接続されていません。", Constants.SOFT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 //メインフォーム操作許可
                 MainFormBtnEnable(true);
                 return;
             }
 
             //転送確認
-            if (MessageBox.Show(string.Format("ファイルをデバイスに転送しますか？\r\n転送先: {0}", AppOption.audioDevicePath), "AFTransfer", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
+            if (MessageBox.Show(string.Format("ファイルをデバイスに転送しますか？\r\n転送先: {0}", AppOption.audioDevicePath), Constants.SOFT_NAME, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
             {
                 //メインフォーム操作許可
                 MainFormBtnEnable(true);
@@ -1041,11 +1041,11 @@ namespace AFTransfer
                     if (msg != "")
                     {
                         g.DrawString(msg, drawFont, System.Drawing.Brushes.Black, point.X, point.Y);
-                        g.DrawString(string.Format("{0} ver.{1} / {2}", "AFTransfer", "2.1.0", "(C)garvovex, 2024"), drawFont, System.Drawing.Brushes.Black, point.X, point.Y + size.Height);
+                        g.DrawString(string.Format("{0} ver.{1} / {2}", Constants.SOFT_NAME, Constants.SOFT_VERSION, Constants.SOFT_COPYRIGHT), drawFont, System.Drawing.Brushes.Black, point.X, point.Y + size.Height);
                     }
                     else
                     {
-                        g.DrawString(string.Format("{0} ver.{1} / {2}", "AFTransfer", "2.1.0", "(C)garvovex, 2024"), drawFont, System.Drawing.Brushes.Black, point.X, point.Y);
+                        g.DrawString(string.Format("{0} ver.{1} / {2}", Constants.SOFT_NAME, Constants.SOFT_VERSION, Constants.SOFT_COPYRIGHT), drawFont, System.Drawing.Brushes.Black, point.X, point.Y);
                     }
                 }
             }

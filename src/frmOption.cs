@@ -59,7 +59,7 @@ namespace AFTransfer
                 textBoxLibrary.Text = tmpFolderiTunesMusic;
 
                 MessageBox.Show("iTunes Music Library.xmlが見つかりました。",
-                                "AFTransfer",
+                                Constants.SOFT_NAME,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
             }
@@ -69,7 +69,7 @@ namespace AFTransfer
 
                 MessageBox.Show("iTunes Music Library.xmlが見つかりませんでした。\r\n" +
                                 "手動でファイルを指定してください。",
-                                "AFTransfer",
+                                Constants.SOFT_NAME,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning);
             }
@@ -104,7 +104,7 @@ namespace AFTransfer
                 strPath = rootPath + @"MUSIC\iTunes";
 
                 MessageBox.Show("転送先デバイスが見つかりました。",
-                                "AFTransfer",
+                                Constants.SOFT_NAME,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
 
@@ -112,7 +112,7 @@ namespace AFTransfer
                 {
                     //-------------------------------------------------
                     switch (MessageBox.Show("転送用フォルダを作成しますか？\r\n" + strPath,
-                                    "AFTransfer",
+                                    Constants.SOFT_NAME,
                                     MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Question))
                     {
@@ -148,7 +148,7 @@ namespace AFTransfer
                 strPath = "";
 
                 MessageBox.Show("転送先デバイスが見つかりませんでした。\r\n手動で転送先を指定してください。",
-                                "AFTransfer",
+                                Constants.SOFT_NAME,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning);
             }
@@ -177,7 +177,7 @@ namespace AFTransfer
             {
 
                 if (MessageBox.Show("誤操作防止用ロックを解除しますか？",
-                            "AFTransfer",
+                            Constants.SOFT_NAME,
                             MessageBoxButtons.YesNo,
                             MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
@@ -282,7 +282,7 @@ namespace AFTransfer
                 if (MessageBox.Show("ルートディレクトリが指定されていると、\r\n"+
                                     "必要なファイルも削除される危険性があります。\r\n"+
                                     "設定を有効にしますか？",
-                                    "AFTransfer",
+                                    Constants.SOFT_NAME,
                                     MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
@@ -324,7 +324,7 @@ namespace AFTransfer
                         if (drive.VolumeLabel != textBoxVolumeLabel.Text)
                         {
                             MessageBox.Show("指定されたボリュームラベル以外のデバイスは指定できません。",
-                                            "AFTransfer",
+                                            Constants.SOFT_NAME,
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Warning);
                             return;
@@ -333,7 +333,7 @@ namespace AFTransfer
                     else
                     {
                         MessageBox.Show("このドライブは使用できません。",
-                                        "AFTransfer",
+                                        Constants.SOFT_NAME,
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning);
                         return;
@@ -350,7 +350,7 @@ namespace AFTransfer
                 if (foundAt >= 0)
                 {
                     MessageBox.Show(string.Format("{0} フォルダ直下への転送は禁止されています。", strForbidden[foundAt]),
-                                "AFTransfer",
+                                Constants.SOFT_NAME,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);
                     return;
