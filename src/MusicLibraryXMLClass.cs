@@ -56,8 +56,7 @@ namespace AFTransfer
                     // Playlist要素のOuterXMLをXElementに変換
                     var elmPlylist = XElement.Parse(node.OuterXml);
                     // 指定したPlaylist要素の処理
-                    var tmp = new xPlaylist();
-                    tmp = ParsePlaylist(elmPlylist);
+                    var tmp = ParsePlaylist(elmPlylist);
 
                     // Master, hidden-media and empty playlists are dropped before any track
                     // lookup.
@@ -123,7 +122,7 @@ namespace AFTransfer
                                     Playlists[i].Tracks[j].Kind = Convert.ToString(item.Value);
                                     break;
                                 case "Location":
-                                    string s2 = Playlists[i].Tracks[j].Location = Convert.ToString(item.Value);
+                                    string s2 = Convert.ToString(item.Value);
                                     s2 = s2.Replace(@"file://localhost/", "");
                                     s2 = locationToOriginalPath(s2);
                                     Playlists[i].Tracks[j].Location = s2;
@@ -279,7 +278,7 @@ namespace AFTransfer
             var elmList = elm.Elements();
             int elmCount = elmList.Count();
             var iElm = elmList.GetEnumerator();
-            for (int i = 0; i < (elmCount); i = i + 2)
+            for (int i = 0; i < elmCount; i = i + 2)
             {
                 iElm.MoveNext(); string key = iElm.Current.Value;
                 iElm.MoveNext(); object value = iElm.Current.Value;

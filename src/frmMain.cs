@@ -271,7 +271,7 @@ namespace AFTransfer
             foreach (var li in MusicLibrary.Playlists)
             {
                 ListViewItem li_temp = new ListViewItem();
-                li_temp.Text = Convert.ToString(li.Name);
+                li_temp.Text = li.Name;
                 //プレイリストアイコン(1:通常のプレイリスト、0:スマートプレイリスト)
                 if (li.SmartPlaylist == true)
                 {
@@ -295,7 +295,7 @@ namespace AFTransfer
             foreach (var li in MusicLibrary.Playlists[playlist_index].Tracks)
             {
                 ListViewItem li_temp = new ListViewItem();
-                li_temp.Text = Convert.ToString(li.Name);
+                li_temp.Text = li.Name;
                 //チェックマークアイコン(2:チェックされているファイル、3：チェックされていないファイル)
                 if (li.Disabled == true)
                 {
@@ -842,8 +842,6 @@ namespace AFTransfer
             //ファイルが存在する場合で、ファイルのコピーが必要な場合：SigmaRevision管理外のファイル
             //コピーリストから除外する場合：intersectファイルのタイムスタンプが新しい場合
             //intersectファイルのタイムスタンプが古い場合はコピーリストに残す
-            i = 0;
-            j = 0;
             //リストから消去するとき、後方チェックで必ず一致を返すので
             i = toCopylist.Count - 1;
             // This walks backwards because RemoveAt shifts every later element down by one. Going

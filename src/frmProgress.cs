@@ -21,14 +21,9 @@ namespace AFTransfer
             // デザイナでのエラー回避目的
             InitializeComponent();
 
-            // dummy
-            List<MusicFilePathClass> ar0 = new List<MusicFilePathClass>();
-            string str = "";
-            List<FilePathClass> ar2 = new List<FilePathClass>();
-            Dictionary<string, string> d = new Dictionary<string, string>();
             this.fileCopyArgList = new List<object>
 		    {
-			    ar0, str, ar2, d
+			    new List<MusicFilePathClass>(), "", new List<FilePathClass>(), new Dictionary<string, string>()
 		    };
         }
 
@@ -162,7 +157,7 @@ namespace AFTransfer
                     // Truncation means 100 appears only on the last file: with 3 files this gives
                     // 33, 66, 100. When totalCount is 0 the loop body never runs, so there is no
                     // division by zero.
-                    percent = Convert.ToInt32(Math.Truncate((double)nowCount / (double)totalCount * 100));
+                    percent = Convert.ToInt32(Math.Truncate((double)nowCount / totalCount * 100));
                     backgroundWorker1.ReportProgress(percent, String.Format(" ({0}/{1} files) ... {2}", nowCount, totalCount, Path.GetFileName(mfpc.DstPath)));
 
                     dstfullpath_dir = Path.GetDirectoryName(mfpc.DstPath);
@@ -198,7 +193,7 @@ namespace AFTransfer
             catch (Exception except)
             {
                 string msg = "[Warnig!]処理中に問題が発生しました。\r\n";
-                msg += except.Message.ToString();
+                msg += except.Message;
                 backgroundWorker1.ReportProgress(-1, msg);
                 // The error is shown as a message, and the run is then marked cancelled. The
                 // exception does not reach RunWorkerCompleted, and the bar resets to 0% instead of
@@ -296,7 +291,7 @@ namespace AFTransfer
                 {
                     // The second argument is a parameter name, which .NET Framework appends to
                     // Message, so DoWork shows both.
-                    throw new ArgumentException(except.Message.ToString(), "ファイル処理異常");
+                    throw new ArgumentException(except.Message, "ファイル処理異常");
                 }
             }
         }
@@ -331,7 +326,7 @@ namespace AFTransfer
                 }
                 catch (Exception except)
                 {
-                    throw new ArgumentException(except.Message.ToString(), "ファイル処理異常");
+                    throw new ArgumentException(except.Message, "ファイル処理異常");
                 }
                 finally
                 {
