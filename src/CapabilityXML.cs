@@ -125,12 +125,12 @@ namespace AFTransfer
 					this.MarlinDRM = bool.Parse(marlinElem.Value);
 				}
 				foreach (var elemData in devices.Elements("SensMe")) {
-					XAttribute svailblAtt = elemData.Attribute("available");
-					this.SenseMe = bool.Parse(svailblAtt.Value);
+					XAttribute senseMeAvailableAtt = elemData.Attribute("available");
+					this.SenseMe = bool.Parse(senseMeAvailableAtt.Value);
 				}
 				foreach (var elemData in devices.Elements("Kashipita")) {
-					XAttribute kavailblAtt = elemData.Attribute("available");
-					this.KashiPita = bool.Parse(kavailblAtt.Value);
+					XAttribute kashiPitaAvailableAtt = elemData.Attribute("available");
+					this.KashiPita = bool.Parse(kashiPitaAvailableAtt.Value);
 				}
 				
 				//######################################################
@@ -151,13 +151,13 @@ namespace AFTransfer
 						format_samplerate = "";
 						format_bitspersample = "";
 						// サンプルレートとビットレートは、XML属性はオプションらしい。
-						XElement ssampalerate = formatElement.Element("sample-rate");
-						if(ssampalerate != null){
-							format_samplerate = ssampalerate.Value;
+						XElement sampleRateElem = formatElement.Element("sample-rate");
+						if(sampleRateElem != null){
+							format_samplerate = sampleRateElem.Value;
 						}
-						XElement sbitspersample = formatElement.Element("bits-per-sample");
-						if(sbitspersample != null){
-							format_bitspersample = sbitspersample.Value;
+						XElement bitsPerSampleElem = formatElement.Element("bits-per-sample");
+						if(bitsPerSampleElem != null){
+							format_bitspersample = bitsPerSampleElem.Value;
 						}
 						
 						// Example: an entry with id and extension but no sample-rate or

@@ -824,20 +824,20 @@ namespace AFTransfer
             {
                 dstFullpathList.Add(ft1.DstPath);
             }
-            HashSet<string> ahs = new HashSet<string>(dstFullpathList);
+            HashSet<string> dstPathSet = new HashSet<string>(dstFullpathList);
 
             List<string> devpathList = new List<string>();
             foreach (FilePathClass ft2 in deviceAllFileList)
             {
                 devpathList.Add(ft2.Path);
             }
-            HashSet<string> bhs = new HashSet<string>(devpathList);
+            HashSet<string> devicePathSet = new HashSet<string>(devpathList);
 
             // Only destination paths that already exist on the device survive this step. The
             // HashSet uses default string equality, so a path differing only in letter case does
             // not count as the same file.
-            ahs.IntersectWith(bhs);
-            List<string> intersect = ahs.ToList();
+            dstPathSet.IntersectWith(devicePathSet);
+            List<string> intersect = dstPathSet.ToList();
 
             //ファイルが存在する場合で、ファイルのコピーが必要な場合：SigmaRevision管理外のファイル
             //コピーリストから除外する場合：intersectファイルのタイムスタンプが新しい場合
@@ -894,12 +894,12 @@ namespace AFTransfer
             {
                 srclist.Add(new FilePathClass(mf.DstPath, mf.FileSize));
             }
-            HashSet<FilePathClass> shs1 = new HashSet<FilePathClass>(srclist);
-            HashSet<FilePathClass> shs2 = new HashSet<FilePathClass>(deviceAllFileList);
+            HashSet<FilePathClass> srcFileSet = new HashSet<FilePathClass>(srclist);
+            HashSet<FilePathClass> deviceFileSet = new HashSet<FilePathClass>(deviceAllFileList);
 
             //全ファイルから元ファイルを減らす　結果的に削除したいファイルのみが残る
-            shs2.ExceptWith(shs1);
-            retlist = shs2.ToList();
+            deviceFileSet.ExceptWith(srcFileSet);
+            retlist = deviceFileSet.ToList();
 
             return retlist;
         }
