@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using System.Web;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using System.Linq;
